@@ -13,7 +13,7 @@ namespace UnityEngine {
 
 	public static class Engine {
 
-		public const float FrameTime = 0.02f;
+		const float FrameTime = 0.02f;
 
 		class Routine {
 			public MonoBehaviour owner;
