@@ -26,7 +26,7 @@ public static class Program {
 		line = line.Trim ();
 		if (line.StartsWith ("tap ")) {
 			Engine.Tap (line.Substring (4).Trim ());
-		} else if (line.StartsWith ("drag ") && line.Contains (" to ")) {
+		} else if (line.StartsWith ("drag ") && line.IndexOf (" to ") > 4) {
 			int to = line.IndexOf (" to ");
 			Engine.Drag (line.Substring (5, to - 5).Trim (), line.Substring (to + 4).Trim ());
 		} else if (line.StartsWith ("wait ") && float.TryParse (line.Substring (5), NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) {

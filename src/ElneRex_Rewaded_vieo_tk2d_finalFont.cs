@@ -51,7 +51,7 @@ public class ElneRex_Rewaded_vieo_tk2d_finalFont : MonoBehaviour
     }
     void Update()
     {
-        if (myBoxCollider)
+        if (myBoxCollider && videoIcon)
         {
 
             adAvailable = Advertisement.IsReady(placementId);

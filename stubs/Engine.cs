@@ -269,7 +269,7 @@ namespace UnityEngine {
 
 		static void Call (MonoBehaviour behaviour, string message, params object[] args) {
 			MethodInfo method = behaviour.GetType ().GetMethod (message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method != null && !behaviour.dying && !behaviour.gone) {
+			if (method != null && !behaviour.gone) {
 				method.Invoke (behaviour, BindingFlags.DoNotWrapExceptions, null, args, null);
 			}
 		}
