@@ -59,7 +59,7 @@ static class Scenes {
 	static void Scene3 () {
 		BB_Scene_3 level = Script<BB_Scene_3> ("BB_Scene_3");
 		level.number = new GameObject[20];
-		for (int i = 0; i < 20; i++) {
+		for (int i = 0; i < level.number.Length; i++) {
 			level.number[i] = new GameObject ("number (" + (i + 1) + ")");
 			level.number[i].AddComponent<SpriteRenderer> ().enabled = i == 0;
 		}
